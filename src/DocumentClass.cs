@@ -127,5 +127,6 @@ namespace bpac
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(0x26)]
         public virtual extern bool SetBarcodeData(int nIndex, [MarshalAs(UnmanagedType.BStr)] string szData);
+        public virtual extern event IPrintEvents_PrintedEventHandler Printed;
     }
 }

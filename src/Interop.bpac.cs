@@ -244,10 +244,8 @@ namespace bpac
     
     /// <summary>
     /// Carries the same parameters and VARIANT marshaling as IPrintEvents.Printed so it can stand
-    /// in for that callback. FHidden and ComVisible(false) keep the delegate type itself out of
-    /// what COM sees.
+    /// in for that callback. ComVisible(false) keeps the delegate type itself out of what COM sees.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void IPrintEvents_PrintedEventHandler(int status, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] object value);
     
