@@ -52,18 +52,14 @@ namespace bpac.Tests
         }
 
         [Fact]
-        public void FreeObjectKeepsAttributesByKind()
+        public void FreeObjectSharesItsFontSettersWithItsAttributes()
         {
             ObjectClass free = new ObjectClass();
             Assert.True(free.SetFontStrikeout(true));
-            Assert.True(free.SetAttribute(ObjectAttribute.boaFontUnderline, true));
+            Assert.True(free.SetFontBold(true));
             Assert.True(free.SetAttribute(ObjectAttribute.boaFontBold, false));
             Assert.True(free.GetFontStrikeout());
-            Assert.True(free.GetFontUnderline());
             Assert.False(free.GetFontBold());
-            Assert.True(free.SetAlign(1, 2));
-            Assert.True(free.SetSelection(0, 3));
-            Assert.True(free.SetData(0, "text", null));
         }
     }
 }

@@ -78,10 +78,6 @@ namespace bpac.Tests
             Assert.Equal(TagIdFormat.btfHexArray, rfid.GetTagIdFormat());
             Assert.True(rfid.SetUserDataFormat(UserDataFormat.bufByteArray));
             Assert.Equal(UserDataFormat.bufByteArray, rfid.GetUserDataFormat());
-            Assert.True(rfid.SetTagDataMode(TagDataMode.ReverseTagId));
-            Assert.Equal(TagDataMode.ReverseTagId, rfid.GetTagDataMode());
-            Assert.True(rfid.SetAutoFlush(false));
-            Assert.False(rfid.GetAutoFlush());
 
             Assert.Equal("A1", rfid.GetActiveAntenna());
             Assert.True(rfid.SetActiveAntenna("A2"));

@@ -1,6 +1,7 @@
 /*
- * The COM class factory through which the activation stand-in creates the toolkit's objects: one
- * factory a class, each creating a new object (or the shared one) for every CreateInstance call.
+ * Part of the label toolkit stand-in: the COM class factory through which the activation stand-in
+ * creates the stand-in's objects, one factory a class, each creating an object (a new one, or the
+ * shared object list) for every CreateInstance call.
  */
 namespace LabelToolkit
 {

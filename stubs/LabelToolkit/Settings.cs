@@ -1,9 +1,9 @@
 /*
- * The stand-in's devices, read from its settings file: printers with their media, RFID readers
- * with the tags in their field, and the folder that printers spool to. The file holds one entry a
- * line, tab-separated, and # starts a comment line; labeltoolkit.settings shows each entry. The
- * same instance also keeps what documents share: the printer and medium chosen last, and the
- * object list of the document opened last.
+ * Part of the label toolkit stand-in: its devices, read from its settings file: printers with
+ * their media, RFID readers with the tags in their field, and the folder that printers spool to.
+ * The file holds one entry a line, tab-separated, and # starts a comment line;
+ * labeltoolkit.settings shows each entry. The same instance also keeps what documents share: the
+ * printer and medium chosen last, and the object list of the document opened last.
  */
 namespace LabelToolkit
 {
