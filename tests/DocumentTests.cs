@@ -16,7 +16,7 @@ namespace bpac.Tests
             DocumentClass doc = new DocumentClass();
             Assert.True(doc.Open(Host.Template("bobText\tTitle\tHello", "bobBarcode\tCode\t000", "bobText\tName\tnobody")));
             Assert.Equal(2, doc.GetTextCount());
-            Assert.True(doc.SetText(doc.GetTextIndex("Name"), "Alice"));
+            Assert.True(doc.SetText(doc.GetTextIndex("Name"), "Alice\nSmith"));
             Assert.True(doc.SetBarcodeData(doc.GetBarcodeIndex("Code"), "4711"));
             Assert.True(doc.SaveAs(ExportType.bexLbx, copy));
             Assert.True(doc.Close());
@@ -24,7 +24,7 @@ namespace bpac.Tests
             Assert.True(doc.Open(copy));
             string text = null;
             Assert.True(doc.GetText(doc.GetTextIndex("Name"), ref text));
-            Assert.Equal("Alice", text);
+            Assert.Equal("Alice\nSmith", text);
             Assert.Contains("bobBarcode\tCode\t4711", File.ReadAllLines(copy));
         }
 

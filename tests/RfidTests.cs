@@ -43,6 +43,7 @@ namespace bpac.Tests
             Assert.True(rfid.SetUserDataFormat(UserDataFormat.bufHexString));
             Assert.True(rfid.WriteTagData("E200AA03", MemoryBank.bmbTid, 60, "01020304"));
             Assert.False(rfid.WriteTagData("E200AA03", MemoryBank.bmbTid, 61, "01020304"));
+            Assert.False(rfid.WriteTagData("E200AA03", MemoryBank.bmbTid, 0, "010"));
             Assert.False(rfid.LockTagData("E200AA03", MemoryBank.bmbTid, 15, 2));
         }
 

@@ -1,7 +1,8 @@
 /*
  * Stand-in for the toolkit's layout object collection (IObjects): the objects of one document,
  * in the order of its template file. A template holds one object a line: its ObjectType name,
- * its object name and its text or data, tab-separated.
+ * its object name and its text or data, tab-separated; a line break or a backslash in the text is
+ * written \n, \r or \\.
  */
 namespace LabelToolkit
 {
@@ -9,6 +10,7 @@ namespace LabelToolkit
     using System.Collections.Generic;
     using System.IO;
     using System.Text;
+    using System.Text.RegularExpressions;
     using bpac;
 
     internal sealed class ObjectList : IObjects
@@ -24,7 +26,7 @@ namespace LabelToolkit
                 {
                     string[] field = line.Split(new[] { '\t' }, 3);
                     ObjectType kind = (ObjectType)System.Enum.Parse(typeof(ObjectType), field[0]);
-                    list.items.Add(new LabelObject(kind, field[1], field.Length > 2 ? field[2] : string.Empty));
+                    list.items.Add(new LabelObject(kind, field[1], field.Length > 2 ? Regex.Replace(field[2], @"\\([\\rn])", m => m.Groups[1].Value == "n" ? "\n" : m.Groups[1].Value == "r" ? "\r" : "\\") : string.Empty));
                 }
             }
 
@@ -39,7 +41,7 @@ namespace LabelToolkit
             StringBuilder text = new StringBuilder();
             foreach (LabelObject item in this.items)
             {
-                text.Append(item.Kind).Append('\t').Append(item.Name).Append('\t').Append(item.Text).Append('\n');
+                text.Append(item.Kind).Append('\t').Append(item.Name).Append('\t').Append(Regex.Replace(item.Text, @"[\\\r\n]", m => m.Value == "\n" ? @"\n" : m.Value == "\r" ? @"\r" : @"\\")).Append('\n');
             }
 
             return text.ToString();

@@ -177,6 +177,11 @@ namespace LabelToolkit
     {
         public static byte[] ToBytes(string hex)
         {
+            if (hex.Length % 2 != 0)
+            {
+                throw new FormatException("Odd number of hex digits: " + hex);
+            }
+
             byte[] bytes = new byte[hex.Length / 2];
             for (int i = 0; i < bytes.Length; i++)
             {
