@@ -257,12 +257,9 @@ namespace bpac
         [DispId(0x20)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         bool SetTagDataMode(TagDataMode mode);
-        /// <summary>
-        /// The parameter name is spelled as shown; only its position matters for dispatch.
-        /// </summary>
         [DispId(0x21)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        bool CheckTagId([MarshalAs(UnmanagedType.BStr)] string tatId);
+        bool CheckTagId([MarshalAs(UnmanagedType.BStr)] string tagId);
         /// <summary>
         /// newTagId replaces the identifier, so tagId values held from earlier reads will no longer
         /// match this tag afterwards.

@@ -135,13 +135,9 @@ namespace bpac
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispId(32)]
 		public virtual extern bool SetTagDataMode(TagDataMode mode);
-		/// <summary>
-		/// The parameter name "tatId" stays as declared; dispatch goes by DispId, not by parameter
-		/// name.
-		/// </summary>
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispId(33)]
-		public virtual extern bool CheckTagId([In, MarshalAs(UnmanagedType.BStr)] string tatId);
+		public virtual extern bool CheckTagId([In, MarshalAs(UnmanagedType.BStr)] string tagId);
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispId(34)]
 		public virtual extern bool WriteTagId([In, MarshalAs(UnmanagedType.BStr)] string tagId, [In, MarshalAs(UnmanagedType.BStr)] string accessPassword, [In, MarshalAs(UnmanagedType.BStr)] string newTagId);

@@ -214,7 +214,7 @@ namespace LabelToolkit
             return true;
         }
 
-        public bool CheckTagId(string tatId) => this.Done(this.Find(tatId) != null);
+        public bool CheckTagId(string tagId) => this.Done(this.Find(tagId) != null);
 
         public bool WriteTagId(string tagId, string accessPassword, string newTagId)
         {
