@@ -11,7 +11,7 @@ namespace bpac
     /// DispIds must match the type library.
     /// </summary>
     [GuidAttribute("8DB888A4-E582-4C13-8B81-E704F81F1086")]
-    [TypeLibType((short) 2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
     public class ObjectsClass : IObjects, Objects, IEnumerable
@@ -53,7 +53,7 @@ namespace bpac
     /// throwing, because PreserveSig keeps the raw return value, so callers must check each result.
     /// </summary>
     [GuidAttribute("B2396087-BF11-4DF8-B9F5-657499DA5C7F")]
-    [TypeLibType((short) 2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
     public class ObjectClass : IObject, Object
@@ -135,11 +135,11 @@ namespace bpac
     }
 
     /// <summary>
-    /// Dispatch-only interface (InterfaceType 2). Calls are matched by DispId rather than by vtable
+    /// Dispatch-only interface. Calls are matched by DispId rather than by vtable
     /// slot, so the DispIds must stay as declared even where methods appear out of order or a
     /// number is skipped, as 0x17 is.
     /// </summary>
-    [ComImport, Guid("2BCD7D0F-11C0-4000-ADD1-0DB5E207A871"), TypeLibType((short) 0x1000), InterfaceType((short) 2)]
+    [ComImport, Guid("2BCD7D0F-11C0-4000-ADD1-0DB5E207A871"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IRfid
     {
         /// <summary>
