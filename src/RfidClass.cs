@@ -4,13 +4,13 @@ using System.Runtime.InteropServices;
 
 namespace bpac
 {
+	/// <summary>
+	/// COM coclass wrapper for the RFID component. Every member binds to it by DispId; DispId
+	/// 23 is not declared here, so the numbers are not contiguous and must not be shifted.
+	/// </summary>
 	[ComImport, Guid("8C3D352C-80A2-44C0-AEDD-3A42401AD353"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class RfidClass : IRfid, Rfid
 	{
-		/// <summary>
-		/// COM coclass wrapper for the RFID component. Every member binds to it by DispId; DispId
-		/// 23 is not declared here, so the numbers are not contiguous and must not be shifted.
-		/// </summary>
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispId(1)]
 		public virtual extern bool Open([In, MarshalAs(UnmanagedType.BStr)] string deviceName);
