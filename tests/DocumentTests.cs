@@ -1,5 +1,5 @@
 /*
- * Job 1: fill and save a label through DocumentClass, on the label toolkit stand-in.
+ * Fills and saves a label through DocumentClass, on the label toolkit stand-in.
  */
 namespace bpac.Tests
 {

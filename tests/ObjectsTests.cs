@@ -1,5 +1,5 @@
 /*
- * Job 4: lay out objects through ObjectsClass, ObjectClass and DocumentClass.GetObject. Mono can't
+ * Lays out objects through ObjectsClass, ObjectClass and DocumentClass.GetObject. Mono can't
  * carry GetObject of a name that exists, GetEnumerator or the VARIANT returns (GetAttribute,
  * GetData).
  */

@@ -1,5 +1,5 @@
 /*
- * Job 2: print a label through DocumentClass and receive its print events on the stand-in
+ * Prints a label through DocumentClass and receives its print events on the stand-in
  * printers of the tests' settings (P1 online, P2 offline).
  */
 namespace bpac.Tests

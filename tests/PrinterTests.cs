@@ -1,5 +1,5 @@
 /*
- * Job 3: look up printers and media through PrinterClass. Its VARIANT returns
+ * Looks up printers and media through PrinterClass. Its VARIANT returns
  * (GetInstalledPrinters, GetSupportedMediaNames, GetSupportedMediaIds) can't be called under Mono.
  */
 namespace bpac.Tests

@@ -1,5 +1,5 @@
 /*
- * Job 5: read and write RFID tags through RfidClass, on the stand-in reader R1 of the tests'
+ * Reads and writes RFID tags through RfidClass, on the stand-in reader R1 of the tests'
  * settings. ReadTagId, ReadTagData, GetTagDataLocked and the other VARIANT returns can't be called
  * under Mono.
  */
